@@ -336,7 +336,6 @@ namespace GalvaLix
             // 
             this.edtScanner2Bautrate.Location = new System.Drawing.Point(227, 22);
             this.edtScanner2Bautrate.Name = "edtScanner2Bautrate";
-            this.edtScanner2Bautrate.PlaceholderText = "z.B. 9600";
             this.edtScanner2Bautrate.Size = new System.Drawing.Size(72, 23);
             this.edtScanner2Bautrate.TabIndex = 8;
             this.edtScanner2Bautrate.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
@@ -402,7 +401,6 @@ namespace GalvaLix
             // 
             this.edtScanner1Bautrate.Location = new System.Drawing.Point(227, 22);
             this.edtScanner1Bautrate.Name = "edtScanner1Bautrate";
-            this.edtScanner1Bautrate.PlaceholderText = "z.B. 9600";
             this.edtScanner1Bautrate.Size = new System.Drawing.Size(72, 23);
             this.edtScanner1Bautrate.TabIndex = 3;
             this.edtScanner1Bautrate.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
@@ -462,7 +460,6 @@ namespace GalvaLix
             // 
             this.edtToken.Location = new System.Drawing.Point(55, 57);
             this.edtToken.Name = "edtToken";
-            this.edtToken.PlaceholderText = "z.B. ax0fe3e3";
             this.edtToken.Size = new System.Drawing.Size(335, 23);
             this.edtToken.TabIndex = 3;
             // 
@@ -488,7 +485,6 @@ namespace GalvaLix
             // 
             this.edtUrl.Location = new System.Drawing.Point(55, 25);
             this.edtUrl.Name = "edtUrl";
-            this.edtUrl.PlaceholderText = "z.B. http://127.0.0.1";
             this.edtUrl.Size = new System.Drawing.Size(335, 23);
             this.edtUrl.TabIndex = 0;
             // 
