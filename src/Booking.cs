@@ -20,12 +20,12 @@ namespace GalvaLix
 
             try
             {
-                var httpClient = new HttpClient { BaseAddress = new Uri(url) };
+                using var httpClient = new HttpClient { BaseAddress = new Uri(url) };
                 httpClient.DefaultRequestHeaders.Accept.Clear();
                 httpClient.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
                 httpClient.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", token);
 
-                var httpResponse = await httpClient.PostAsJsonAsync<ExternalCheckInDto>("api/checkin/", newCheckIn);
+                using var httpResponse = await httpClient.PostAsJsonAsync<ExternalCheckInDto>("api/checkin/", newCheckIn);
                 // A 401 is checked before the body is read because the body of an unauthorized
                 // reply is not parsed.
                 if (httpResponse.StatusCode == HttpStatusCode.Unauthorized)

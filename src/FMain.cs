@@ -178,10 +178,9 @@ namespace GalvaLix
             _serialPort1.Read(dataBuffer, 0, dataLength);
             string strClipboard = new string(dataBuffer);
             _Buffer1 += strClipboard;
-            // Only a chunk with visible characters triggers a send, and it sends everything
-            // gathered so far. Take the chunks "AB" and then "\r\n": "AB" is sent, and "\r\n"
-            // stays in the buffer until the next scan. It is then stripped in OnMessageReceived.
-            if (strClipboard.Trim().Length > 0)
+            // Erst mit dem Zeilenende des Scanners ist der Code komplett: "AB" und "CD\r\n" ergeben
+            // eine Buchung "ABCD". Der Zeilenumbruch wird in OnMessageReceived entfernt.
+            if (strClipboard.IndexOfAny(new[] { '\r', '\n' }) >= 0 && _Buffer1.Trim().Length > 0)
             {
                 // Nachricht empfangen
                 OnMessageReceived("S1", _Buffer1);
@@ -198,9 +197,8 @@ namespace GalvaLix
             _serialPort2.Read(dataBuffer, 0, dataLength);
             string strClipboard = new string(dataBuffer);
             _Buffer2 += strClipboard;
-            // This uses the same rule as scanner 1. Whitespace-only chunks are held in _Buffer2
-            // until a chunk with visible characters arrives.
-            if (strClipboard.Trim().Length > 0 )
+            // Gleiche Regel wie Scanner 1: gesendet wird erst mit dem Zeilenende
+            if (strClipboard.IndexOfAny(new[] { '\r', '\n' }) >= 0 && _Buffer2.Trim().Length > 0)
             {
                 // Nachricht empfangen
                 OnMessageReceived("S2", _Buffer2);
