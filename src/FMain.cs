@@ -123,7 +123,7 @@ namespace GalvaLix
                     // stoppe Port1
                     if (_serialPort1.IsOpen)
                     {
-                        _serialPort1.DataReceived -= DataReceived1; ;
+                        _serialPort1.DataReceived -= DataReceived1;
                         _serialPort1.Close();
                     }
                 }
@@ -153,7 +153,7 @@ namespace GalvaLix
                     // stoppe Port2
                     if (_serialPort2.IsOpen)
                     {
-                        _serialPort2.DataReceived -= DataReceived2; ;
+                        _serialPort2.DataReceived -= DataReceived2;
                         _serialPort2.Close();
                     }
                 }
