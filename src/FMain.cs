@@ -176,11 +176,11 @@ namespace GalvaLix
             int dataLength = _serialPort1.BytesToRead;
             char[] dataBuffer = new char[dataLength];
             _serialPort1.Read(dataBuffer, 0, dataLength);
-            string strClipboard = new string(dataBuffer);
-            _Buffer1 += strClipboard;
+            string strReceived = new string(dataBuffer);
+            _Buffer1 += strReceived;
             // Erst mit dem Zeilenende des Scanners ist der Code komplett: "AB" und "CD\r\n" ergeben
             // eine Buchung "ABCD". Der Zeilenumbruch wird in OnMessageReceived entfernt.
-            if (strClipboard.IndexOfAny(new[] { '\r', '\n' }) >= 0 && _Buffer1.Trim().Length > 0)
+            if (strReceived.IndexOfAny(new[] { '\r', '\n' }) >= 0 && _Buffer1.Trim().Length > 0)
             {
                 // Nachricht empfangen
                 OnMessageReceived("S1", _Buffer1);
@@ -195,10 +195,10 @@ namespace GalvaLix
             int dataLength = _serialPort2.BytesToRead;
             char[] dataBuffer = new char[dataLength];
             _serialPort2.Read(dataBuffer, 0, dataLength);
-            string strClipboard = new string(dataBuffer);
-            _Buffer2 += strClipboard;
+            string strReceived = new string(dataBuffer);
+            _Buffer2 += strReceived;
             // Gleiche Regel wie Scanner 1: gesendet wird erst mit dem Zeilenende
-            if (strClipboard.IndexOfAny(new[] { '\r', '\n' }) >= 0 && _Buffer2.Trim().Length > 0)
+            if (strReceived.IndexOfAny(new[] { '\r', '\n' }) >= 0 && _Buffer2.Trim().Length > 0)
             {
                 // Nachricht empfangen
                 OnMessageReceived("S2", _Buffer2);
